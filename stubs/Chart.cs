@@ -27,9 +27,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             base.OnPaint(e);
             const int margin = 10;
+            Axis axisY = ChartAreas.Count > 0 ? ChartAreas[0].AxisY : new Axis();
             foreach (Series series in Series.Where(s => s.Points.Count > 1))
             {
-                Axis axisY = ChartAreas.Count > 0 ? ChartAreas[0].AxisY : new Axis();
                 double minX = series.Points.Min(p => p.X), spanX = series.Points.Max(p => p.X) - minX;
                 double minY = double.IsNaN(axisY.Minimum) ? series.Points.Min(p => p.Y) : axisY.Minimum;
                 double maxY = double.IsNaN(axisY.Maximum) ? series.Points.Max(p => p.Y) : axisY.Maximum;
