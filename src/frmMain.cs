@@ -93,7 +93,6 @@ namespace IR_2800_V5._0
             if (cmb_soilT.Text == "V")
                 soilType = 5;
 
-            // Fs and F1 return 0 for Ss below 0.5 or S1 below 0.2, which makes sds or sd1 zero.
             Fs = this.Fs(cmb_soilT.Text, ss);
             F1 = this.F1(cmb_soilT.Text, s1);
 
@@ -420,8 +419,8 @@ namespace IR_2800_V5._0
 
 
 
-            // The bands do not overlap, so at most one assignment runs. Below 0.5 the result stays
-            // 0.
+            // The bands do not overlap, so at most one assignment runs. Below 0.5 the factor at 0.5
+            // holds.
             if (Ss >= 1.5)
             {
                 fs = fsI[s];
@@ -447,6 +446,11 @@ namespace IR_2800_V5._0
                 fs = fsI_25[s] + (fsI_75[s] - fsI_25[s]) / 0.25 * (Ss - 0.50);
             }
 
+            if (Ss < 0.5)
+            {
+                fs = fsI_25[s];
+            }
+
 
             return fs;
 
@@ -454,7 +458,7 @@ namespace IR_2800_V5._0
 
 
         /// <summary>
-        /// Same scheme with S1 breakpoints 0.6, 0.5, 0.4, 0.3 and 0.2. Below 0.2 it returns 0.
+        /// Same scheme with S1 breakpoints 0.6, 0.5, 0.4, 0.3 and 0.2. Below 0.2 the factor at 0.2 holds.
         /// </summary>
         private double F1(string soilType, double S1)
         {
@@ -510,6 +514,11 @@ namespace IR_2800_V5._0
             if (S1 < 0.3 && S1 >= 0.2)
             {
                 fs = fsI_4[s1] + (fsI_5[s1] - fsI_4[s1]) / (0.3 - 0.2) * (S1 - 0.2);
+            }
+
+            if (S1 < 0.2)
+            {
+                fs = fsI_4[s1];
             }
 
 

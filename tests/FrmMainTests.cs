@@ -145,6 +145,7 @@ namespace IR_2800_V5._0.Tests
         [InlineData("1.6", "0.52", 0, "0.469")]   // Fs top band: 1.1
         [InlineData("1.15", "0.45", 20, "0.450")] // F1 between 0.4 and 0.5: 3.2 - 0.4 / 0.1 * 0.05 = 3.0
         [InlineData("1.15", "0.7", 20, "0.653")]  // F1 top band: 2.8
+        [InlineData("1.15", "0.15", 20, "0.165")] // F1 below 0.2 keeps the factor at 0.2: 3.3
         public void FsAndF1Bands(string ss, string s1, int row, string sa)
         {
             Get<ComboBox>("cmb_soilT").Text = "IV";
@@ -156,15 +157,15 @@ namespace IR_2800_V5._0.Tests
             Assert.Equal(sa, Get<DataGridView>("dgv_s").Rows[row].Cells[1].Value);
         }
 
-        // Ss below 0.5 leaves Fs at 0, so Sa and C are 0 and C min = 0.044 * 0 falls to its 0.01 floor.
+        // Ss below 0.5 keeps Fs at 0.5's 1.3, so SDS = 2/3 * 0.52 = 0.347, C = 0.347 / 4.5 and C min = 0.044 * 0.347.
         [Fact]
-        public void SsBelowLowestBand_GivesZeroCAndFlooredCMin()
+        public void SsBelowLowestBand_KeepsLowestFactor()
         {
             Get<TextBox>("txt_Ss").Text = "0.4";
 
             Click("btnRun");
 
-            Assert.Equal(new[] { "C\t0.000\t0.000", "C min\t0.010\t0.010", "C drift\t0.000\t0.000" }, Rows("dgv_c"));
+            Assert.Equal(new[] { "C\t0.077\t0.077", "C min\t0.015\t0.015", "C drift\t0.077\t0.077" }, Rows("dgv_c"));
         }
 
         [Theory]
@@ -172,7 +173,7 @@ namespace IR_2800_V5._0.Tests
         [InlineData("0.5", "0.2", "I", "1", "SDC-1")]   // SD1 0.133 and SDS 0.333 both low: by I
         [InlineData("0.5", "0.2", "I", "1.2", "SDC-2")]
         [InlineData("0.5", "0.2", "I", "1.4", "SDC-3")]
-        [InlineData("0.4", "0.52", "III", "1", "SDC-1")] // SD1 0.728 high, SDS 0 low
+        [InlineData("0.4", "0.52", "III", "1", "SDC-1")] // SD1 0.728 high, SDS 0.347 low
         public void SeismicDesignCategory(string ss, string s1, string soil, string importance, string sdc)
         {
             Get<TextBox>("txt_Ss").Text = ss;
