@@ -560,7 +560,7 @@ namespace IR_2800_V5._0
 
 
 
-                if (I * sd1 > 0.4 && I * sds > 0.75)
+                if (I * sd1 > 0.4 || I * sds > 0.75)
                 {
                     if (I * s1 <= 0.6)
                     {

@@ -173,7 +173,8 @@ namespace IR_2800_V5._0.Tests
         [InlineData("0.5", "0.2", "I", "1", "SDC-1")]   // SD1 0.133 and SDS 0.333 both low: by I
         [InlineData("0.5", "0.2", "I", "1.2", "SDC-2")]
         [InlineData("0.5", "0.2", "I", "1.4", "SDC-3")]
-        [InlineData("0.4", "0.52", "III", "1", "SDC-1")] // SD1 0.728 high, SDS 0.347 low
+        [InlineData("0.4", "0.52", "III", "1", "SDC-2")] // SD1 0.728 high, SDS 0.347 low: one high is enough
+        [InlineData("1.15", "0.15", "III", "1", "SDC-2")] // SD1 0.22 low, SDS 0.797 high
         public void SeismicDesignCategory(string ss, string s1, string soil, string importance, string sdc)
         {
             Get<TextBox>("txt_Ss").Text = ss;
