@@ -392,11 +392,11 @@ namespace IR_2800_V5._0
         {
             double fs = 0;
 
-            double[] fsI = { 1, 1, 1, 1.1, 1.2 };
-            double[] fsISS = { 1, 1, 1, 1.1, 1.2 };
-            double[] fsI_5 = { 1, 1.1, 1.1, 1.3, 1.4 };
-            double[] fsI_75 = { 1, 1.2, 1.2, 1.3, 1.4 };
-            double[] fsI_25 = { 1, 1.2, 1.3, 1.6, 1.6 };
+            double[] fsAt1_50 = { 1, 1, 1, 1.1, 1.2 };
+            double[] fsAt1_25 = { 1, 1, 1, 1.1, 1.2 };
+            double[] fsAt1_00 = { 1, 1.1, 1.1, 1.3, 1.4 };
+            double[] fsAt0_75 = { 1, 1.2, 1.2, 1.3, 1.4 };
+            double[] fsAt0_50 = { 1, 1.2, 1.3, 1.6, 1.6 };
 
             int s = 0;
 
@@ -423,32 +423,32 @@ namespace IR_2800_V5._0
             // holds.
             if (Ss >= 1.5)
             {
-                fs = fsI[s];
+                fs = fsAt1_50[s];
             }
 
             if (Ss < 1.5 && Ss >= 1.25)
             {
-                fs = fsISS[s] + (fsI[s] - fsISS[s]) / 0.25 * (Ss - 1.25);
+                fs = fsAt1_25[s] + (fsAt1_50[s] - fsAt1_25[s]) / 0.25 * (Ss - 1.25);
             }
 
             if (Ss < 1.25 && Ss >= 1.0)
             {
-                fs = fsI_5[s] + (fsISS[s] - fsI_5[s]) / 0.25 * (Ss - 1.0);
+                fs = fsAt1_00[s] + (fsAt1_25[s] - fsAt1_00[s]) / 0.25 * (Ss - 1.0);
             }
 
             if (Ss < 1.0 && Ss >= 0.75)
             {
-                fs = fsI_75[s] + (fsI_5[s] - fsI_75[s]) / 0.25 * (Ss - 0.75);
+                fs = fsAt0_75[s] + (fsAt1_00[s] - fsAt0_75[s]) / 0.25 * (Ss - 0.75);
             }
 
             if (Ss < 0.75 && Ss >= 0.5)
             {
-                fs = fsI_25[s] + (fsI_75[s] - fsI_25[s]) / 0.25 * (Ss - 0.50);
+                fs = fsAt0_50[s] + (fsAt0_75[s] - fsAt0_50[s]) / 0.25 * (Ss - 0.50);
             }
 
             if (Ss < 0.5)
             {
-                fs = fsI_25[s];
+                fs = fsAt0_50[s];
             }
 
 
@@ -462,30 +462,30 @@ namespace IR_2800_V5._0
         /// </summary>
         private double F1(string soilType, double S1)
         {
-            double fs = 0;
+            double f1 = 0;
 
-            double[] f1I = { 1, 1.3, 2.1, 2.8, 2.1 };
-            double[] fsIS = { 1, 1.3, 2.1, 2.8, 2.1 };
-            double[] fsI_6 = { 1, 1.3, 2.1, 3.2, 2.1 };
-            double[] fsI_5 = { 1, 1.3, 2.1, 3.3, 2.1 };
-            double[] fsI_4 = { 1, 1.5, 2.2, 3.3, 2.2 };
+            double[] f1At0_6 = { 1, 1.3, 2.1, 2.8, 2.1 };
+            double[] f1At0_5 = { 1, 1.3, 2.1, 2.8, 2.1 };
+            double[] f1At0_4 = { 1, 1.3, 2.1, 3.2, 2.1 };
+            double[] f1At0_3 = { 1, 1.3, 2.1, 3.3, 2.1 };
+            double[] f1At0_2 = { 1, 1.5, 2.2, 3.3, 2.2 };
 
-            int s1 = 0;
+            int s = 0;
 
             if (soilType == "I")
-                s1 = 0;
+                s = 0;
 
             if (soilType == "II")
-                s1 = 1;
+                s = 1;
 
             if (soilType == "III")
-                s1 = 2;
+                s = 2;
 
             if (soilType == "IV")
-                s1 = 3;
+                s = 3;
 
             if (soilType == "V")
-                s1 = 4;
+                s = 4;
 
 
 
@@ -493,36 +493,36 @@ namespace IR_2800_V5._0
 
             if (S1 >= 0.6)
             {
-                fs = f1I[s1];
+                f1 = f1At0_6[s];
             }
 
             if (S1 < 0.6 && S1 >= 0.5)
             {
-                fs = fsIS[s1] + (f1I[s1] - fsIS[s1]) / (0.6 - 0.5) * (S1 - 0.5);
+                f1 = f1At0_5[s] + (f1At0_6[s] - f1At0_5[s]) / (0.6 - 0.5) * (S1 - 0.5);
             }
 
             if (S1 < 0.5 && S1 >= 0.4)
             {
-                fs = fsI_6[s1] + (fsIS[s1] - fsI_6[s1]) / (0.5 - 0.4) * (S1 - 0.4);
+                f1 = f1At0_4[s] + (f1At0_5[s] - f1At0_4[s]) / (0.5 - 0.4) * (S1 - 0.4);
             }
 
             if (S1 < 0.4 && S1 >= 0.3)
             {
-                fs = fsI_5[s1] + (fsI_6[s1] - fsI_5[s1]) / (0.4 - 0.3) * (S1 - 0.3);
+                f1 = f1At0_3[s] + (f1At0_4[s] - f1At0_3[s]) / (0.4 - 0.3) * (S1 - 0.3);
             }
 
             if (S1 < 0.3 && S1 >= 0.2)
             {
-                fs = fsI_4[s1] + (fsI_5[s1] - fsI_4[s1]) / (0.3 - 0.2) * (S1 - 0.2);
+                f1 = f1At0_2[s] + (f1At0_3[s] - f1At0_2[s]) / (0.3 - 0.2) * (S1 - 0.2);
             }
 
             if (S1 < 0.2)
             {
-                fs = fsI_4[s1];
+                f1 = f1At0_2[s];
             }
 
 
-            return fs;
+            return f1;
 
         }
 
