@@ -76,22 +76,6 @@ namespace IR_2800_V5._0
             double ss = Convert.ToDouble(txt_Ss.Text);
             double s1 = Convert.ToDouble(txt_S1.Text);
             double Fs, F1;
-            int soilType;
-
-            if (cmb_soilT.Text == "I")
-                soilType = 1;
-
-            if (cmb_soilT.Text == "II")
-                soilType = 2;
-
-            if (cmb_soilT.Text == "III")
-                soilType = 3;
-
-            if (cmb_soilT.Text == "IV")
-                soilType = 4;
-
-            if (cmb_soilT.Text == "V")
-                soilType = 5;
 
             Fs = this.Fs(cmb_soilT.Text, ss);
             F1 = this.F1(cmb_soilT.Text, s1);
